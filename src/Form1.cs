@@ -86,6 +86,7 @@ namespace ColorPicker
         private CheckBox checkBoxAlwaysOnTop;
         private Label label1;
         private ToolStripMenuItem showToolStripMenuItem;
+        private ToolStripMenuItem aboutToolStripMenuItem;
 
         public Form1()
         {
@@ -313,6 +314,7 @@ namespace ColorPicker
                     this.numB.Value = (decimal)(255.0 - this.sliderValue);
                     break;
             }
+            this.paintColorBox();
         }
 
         private void setCurrentSliderValue()
@@ -426,7 +428,7 @@ namespace ColorPicker
                 }
             }
 
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             // The whole buffer is copied in one block. This relies on a 32-bit row being exactly
             // width * 4 bytes, so pixel (x, y) sits at (y * 256 + x) * 4.
@@ -475,7 +477,7 @@ namespace ColorPicker
                 }
             }
 
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(b, 0, bmpData.Scan0, b.Length);
             bm.UnlockBits(bmpData);
@@ -520,7 +522,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(b, 0, bmpData.Scan0, b.Length);
             bm.UnlockBits(bmpData);
@@ -565,7 +567,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(b, 0, bmpData.Scan0, b.Length);
             bm.UnlockBits(bmpData);
@@ -609,7 +611,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(b, 0, bmpData.Scan0, b.Length);
             bm.UnlockBits(bmpData);
@@ -653,7 +655,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(b, 0, bmpData.Scan0, b.Length);
             bm.UnlockBits(bmpData);
@@ -720,7 +722,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(bytes, 0, bmpData.Scan0, bytes.Length);
             bm.UnlockBits(bmpData);
@@ -762,7 +764,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(bytes, 0, bmpData.Scan0, bytes.Length);
             bm.UnlockBits(bmpData);
@@ -802,7 +804,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(bytes, 0, bmpData.Scan0, bytes.Length);
             bm.UnlockBits(bmpData);
@@ -844,7 +846,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(bytes, 0, bmpData.Scan0, bytes.Length);
             bm.UnlockBits(bmpData);
@@ -883,7 +885,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(bytes, 0, bmpData.Scan0, bytes.Length);
             bm.UnlockBits(bmpData);
@@ -922,7 +924,7 @@ namespace ColorPicker
                     y++;
                 }
             }
-            Bitmap bm = new Bitmap(w, height);
+            Bitmap bm = new Bitmap(w, height, PixelFormat.Format32bppRgb);
             BitmapData bmpData = bm.LockBits(new Rectangle(Point.Empty, bm.Size), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             Marshal.Copy(bytes, 0, bmpData.Scan0, bytes.Length);
             bm.UnlockBits(bmpData);
@@ -1156,7 +1158,7 @@ namespace ColorPicker
 
             // The case strings must match the combo box items exactly; any other text copies
             // nothing.
-            switch (this.comboBoxFormat.SelectedItem.ToString())
+            switch (this.comboBoxFormat.Text)
             {
                 case "[HEX] #rrggbb": Clipboard.SetText("#" + this.textHtml.Text.ToLower()); break;
                 case "[HEX] #RRGGBB": Clipboard.SetText("#" + this.textHtml.Text.ToUpper()); break;
@@ -1423,6 +1425,7 @@ namespace ColorPicker
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.showToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.exitQToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panel1.SuspendLayout();
@@ -1953,10 +1956,11 @@ namespace ColorPicker
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.showToolStripMenuItem,
+            this.aboutToolStripMenuItem,
             this.toolStripMenuItem2,
             this.exitQToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(117, 54);
+            this.contextMenuStrip1.Size = new System.Drawing.Size(117, 76);
             // 
             // showToolStripMenuItem
             // 
@@ -1964,6 +1968,13 @@ namespace ColorPicker
             this.showToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
             this.showToolStripMenuItem.Text = "Show";
             this.showToolStripMenuItem.Click += new System.EventHandler(this.showToolStripMenuItem_Click);
+            // 
+            // aboutToolStripMenuItem
+            // 
+            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+            this.aboutToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
+            this.aboutToolStripMenuItem.Text = "About";
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -1980,7 +1991,7 @@ namespace ColorPicker
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(447, 335);
             this.Controls.Add(this.containerPanel);
