@@ -1259,7 +1259,7 @@ namespace ColorPicker
             // Nearest-neighbour scaling keeps each screen pixel a sharp block, about 28 pixels
             // wide on the 256 square, instead of blending neighbours.
             g.InterpolationMode = InterpolationMode.NearestNeighbor;
-            g.DrawImage(screenPixel, 0, 0, resizaBm.Width + 4, resizaBm.Height);
+            g.DrawImage(screenPixel, 0, 0, resizaBm.Width, resizaBm.Height);
 
             // Replaces the gradient with the magnified view while sampling. spuitBox_MouseClick
             // repaints the gradient afterwards.
@@ -1267,6 +1267,7 @@ namespace ColorPicker
 
             Color getColorFromDisplay = screenPixel.GetPixel(4, 4);
             gScreen.Dispose(); gScreen = null;
+            g.Dispose(); g = null;
 
             return getColorFromDisplay;
         }
