@@ -1144,7 +1144,7 @@ namespace ColorPicker
         }
 
 
-        private void label2_Click(object sender, EventArgs e)
+        private void labelSharp_Click(object sender, EventArgs e)
         {
         }
 
@@ -1673,7 +1673,7 @@ namespace ColorPicker
             this.labelSharp.Size = new System.Drawing.Size(43, 12);
             this.labelSharp.TabIndex = 9;
             this.labelSharp.Text = "Format:";
-            this.labelSharp.Click += new System.EventHandler(this.label2_Click);
+            this.labelSharp.Click += new System.EventHandler(this.labelSharp_Click);
             // 
             // buttonCopy
             // 
