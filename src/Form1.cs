@@ -1243,7 +1243,7 @@ namespace ColorPicker
         {
             Bitmap screenPixel = new Bitmap(9, 9);
             
-            Bitmap resizaBm = new Bitmap(256, 256);
+            Bitmap resizedBm = new Bitmap(256, 256);
 
             int x = Cursor.Position.X;
             int y = Cursor.Position.Y;
@@ -1254,16 +1254,16 @@ namespace ColorPicker
             gScreen.CopyFromScreen(x - 4, y - 4, 0, 0, new Size(9, 9));
 
 
-            Graphics g = Graphics.FromImage(resizaBm);
+            Graphics g = Graphics.FromImage(resizedBm);
             g.PixelOffsetMode = PixelOffsetMode.HighQuality;
             // Nearest-neighbour scaling keeps each screen pixel a sharp block, about 28 pixels
             // wide on the 256 square, instead of blending neighbours.
             g.InterpolationMode = InterpolationMode.NearestNeighbor;
-            g.DrawImage(screenPixel, 0, 0, resizaBm.Width, resizaBm.Height);
+            g.DrawImage(screenPixel, 0, 0, resizedBm.Width, resizedBm.Height);
 
             // Replaces the gradient with the magnified view while sampling. spuitBox_MouseClick
             // repaints the gradient afterwards.
-            colorBox.Image = resizaBm;
+            colorBox.Image = resizedBm;
 
             Color getColorFromDisplay = screenPixel.GetPixel(4, 4);
             gScreen.Dispose(); gScreen = null;
