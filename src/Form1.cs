@@ -231,13 +231,9 @@ namespace ColorPicker
                 htmlColor = ColorTranslator.ToHtml(color);
             }
 
-            double h = hsbFloats[0];
-            double s = hsbFloats[1];
-            double v2 = hsbFloats[2];
-
-            this.numH.Value = (decimal)h;
-            this.numS.Value = (decimal)(s * 100);
-            this.numBr.Value = (decimal)(v2 * 100);
+            this.numH.Value = (decimal)hsbFloats[0];
+            this.numS.Value = (decimal)(hsbFloats[1] * 100);
+            this.numBr.Value = (decimal)(hsbFloats[2] * 100);
 
             this.textHtml.Text = htmlColor.Replace("#", "");
 
@@ -977,7 +973,6 @@ namespace ColorPicker
 
         private void adjustLocator()
         {
-            Color c = this.getCurrentColor();
             int x = 0;
             int y = 0;
             double h = (double)(this.numH.Value % 360);
@@ -1111,8 +1106,7 @@ namespace ColorPicker
                     // The text is parsed here first so that partial or invalid input throws, and
                     // is swallowed, before colorChange clears its guard flag. Only text that
                     // already parses reaches colorChange.
-                    Color color = ColorTranslator.FromHtml("#" + this.textHtml.Text);
-                    List<double> ret = ColorSystem.color2hsv(color);
+                    ColorTranslator.FromHtml("#" + this.textHtml.Text);
                     this.colorChange("html");
                 }
                 catch (Exception)
