@@ -175,9 +175,9 @@ namespace ColorPicker
                 case "r":
                 case "g":
                 case "b":
-                    this.numR.Value = (decimal)picked.R;
-                    this.numG.Value = (decimal)picked.G;
-                    this.numB.Value = (decimal)picked.B;
+                    this.numR.Value = picked.R;
+                    this.numG.Value = picked.G;
+                    this.numB.Value = picked.B;
                     break;
             }
 
@@ -223,9 +223,9 @@ namespace ColorPicker
             }
             else
             {
-                this.numR.Value = (decimal)color.R;
-                this.numG.Value = (decimal)color.G;
-                this.numB.Value = (decimal)color.B;
+                this.numR.Value = color.R;
+                this.numG.Value = color.G;
+                this.numB.Value = color.B;
 
                 hsbFloats = ColorSystem.color2hsv(color);
                 htmlColor = ColorTranslator.ToHtml(color);
@@ -326,7 +326,7 @@ namespace ColorPicker
             {
                 y = 255;
             }
-            this.setSliderValue((double)y);
+            this.setSliderValue(y);
         }
 
         public void setSliderValue(double value)
@@ -1058,7 +1058,7 @@ namespace ColorPicker
                         color = ColorTranslator.FromHtml("#" + this.textHtml.Text);
                         ret = ColorSystem.color2hsv(color);
                         this.setHsbValue(ret[0], ret[1], ret[2]);
-                        this.setRgbValue((double)color.R, (double)color.G, (double)color.B);
+                        this.setRgbValue(color.R, color.G, color.B);
                         break;
                     default:
                         return;
