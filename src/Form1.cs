@@ -61,7 +61,7 @@ namespace ColorPicker
         private NumericUpDown numB;
         private NumericUpDown numG;
         private NumericUpDown numR;
-        private Label labelSharp;
+        private Label labelFormat;
         private Button buttonCopy;
         private CheckBox checkWebColor;
         private Label label6;
@@ -1138,7 +1138,7 @@ namespace ColorPicker
         }
 
 
-        private void labelSharp_Click(object sender, EventArgs e)
+        private void labelFormat_Click(object sender, EventArgs e)
         {
         }
 
@@ -1395,7 +1395,7 @@ namespace ColorPicker
             this.numG = new System.Windows.Forms.NumericUpDown();
             this.numR = new System.Windows.Forms.NumericUpDown();
             this.textHtml = new System.Windows.Forms.TextBox();
-            this.labelSharp = new System.Windows.Forms.Label();
+            this.labelFormat = new System.Windows.Forms.Label();
             this.buttonCopy = new System.Windows.Forms.Button();
             this.checkWebColor = new System.Windows.Forms.CheckBox();
             this.radioR = new System.Windows.Forms.RadioButton();
@@ -1658,16 +1658,16 @@ namespace ColorPicker
             this.textHtml.TabIndex = 7;
             this.textHtml.TextChanged += new System.EventHandler(this.textHtml_TextChanged);
             // 
-            // labelSharp
+            // labelFormat
             // 
-            this.labelSharp.AutoSize = true;
-            this.labelSharp.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
-            this.labelSharp.Location = new System.Drawing.Point(188, 302);
-            this.labelSharp.Name = "labelSharp";
-            this.labelSharp.Size = new System.Drawing.Size(43, 12);
-            this.labelSharp.TabIndex = 9;
-            this.labelSharp.Text = "Format:";
-            this.labelSharp.Click += new System.EventHandler(this.labelSharp_Click);
+            this.labelFormat.AutoSize = true;
+            this.labelFormat.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
+            this.labelFormat.Location = new System.Drawing.Point(188, 302);
+            this.labelFormat.Name = "labelFormat";
+            this.labelFormat.Size = new System.Drawing.Size(43, 12);
+            this.labelFormat.TabIndex = 9;
+            this.labelFormat.Text = "Format:";
+            this.labelFormat.Click += new System.EventHandler(this.labelFormat_Click);
             // 
             // buttonCopy
             // 
@@ -1748,7 +1748,7 @@ namespace ColorPicker
             this.containerPanel.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.containerPanel.Controls.Add(this.checkBoxAlwaysOnTop);
             this.containerPanel.Controls.Add(this.label1);
-            this.containerPanel.Controls.Add(this.labelSharp);
+            this.containerPanel.Controls.Add(this.labelFormat);
             this.containerPanel.Controls.Add(this.comboBoxFormat);
             this.containerPanel.Controls.Add(this.lumValue);
             this.containerPanel.Controls.Add(this.textHtml);
